@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework;
 
 namespace NRDataLibrary
 {
-    // ColliderInfo
     /// <summary>
     /// Data object for Collider Information
     /// </summary>
